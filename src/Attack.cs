@@ -1,0 +1,137 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Attack : MonoBehaviour
+{
+    public Text inform;
+    public Text naame;
+    private int con = 0;
+
+    public GameObject firstHide;
+    public GameObject firstAppear;
+    public GameObject hide;
+    public GameObject appear;
+    public GameObject CaveFight;
+    public GameObject Cave;
+    public GameObject GameOver;
+
+    //공격
+    public void attackM()
+    {
+        GameManage gameManage = GameObject.Find("GameManage").GetComponent<GameManage>();
+        firstHide.SetActive(false);
+        firstAppear.SetActive(true);
+
+        gameManage.playerAttack = Random.Range(1, 8) + gameManage.mp / 10;
+        gameManage.caveAttack = Random.Range(5, 10);
+        gameManage.bossAttack = Random.Range(20, 40);
+
+        gameManage.cmHp -= gameManage.playerAttack;
+        gameManage.mp -= gameManage.playerAttack / 3;
+        gameManage.bmHP -= gameManage.playerAttack;
+
+        if(gameManage.cmHp < 0)
+        {
+            gameManage.cmHp = 0;
+        }
+        if(gameManage.bmHP < 0)
+        {
+            gameManage.bmHP = 0;
+        }
+        inform.text = naame.text + "는(은) " + gameManage.playerAttack + "만큼 공격했다!";
+        Invoke("Secound", 2f);
+    }
+    void Secound() { 
+        GameManage gameManage = GameObject.Find("GameManage").GetComponent<GameManage>();
+
+        if(gameManage.cmHp == 0 && gameManage.cave == 1)
+        {
+            int gain = Random.Range(100, 500);
+            inform.text = "고구마쟁이는 쓰러졌다!" + "\n" + gain + "코딩을 얻었다!";
+            gameManage.money = gameManage.money + gain;
+
+            //확인 버튼
+            con = 1;
+            Invoke("Thrid", 2f);
+            
+        }
+        else if(gameManage.cmHp != 0 && gameManage.cave == 1)
+        {
+            gameManage.hp = gameManage.hp - gameManage.caveAttack;
+            if(gameManage.hp < 0)
+            {
+                gameManage.hp = 0;
+            }
+            inform.text = "고구마쟁이는(은) " + gameManage.caveAttack + "만큼 공격했다!";
+
+            //인벤토리 오픈 또는 다음턴
+            if(gameManage.hp == 0)
+            {
+                Invoke("Die", 2f);
+            }
+            else
+            {
+                Invoke("Thrid", 2f);
+            }
+        }
+
+        if(gameManage.bmHP == 0 && gameManage.boss == 1)
+        {
+            int gain = Random.Range(1000, 5000);
+            inform.text = "필라소피는 쓰러졌다!" + "\n" + gain + "코딩을 얻었다!";
+            gameManage.money = gameManage.money + gain;
+            gameManage.bossComplete = 1;
+            //확인 버튼
+            con = 1;
+            Invoke("Thrid", 2f);
+            
+
+        }
+        else if(gameManage.bmHP != 0 && gameManage.boss == 1)
+        {
+            gameManage.hp -= gameManage.bossAttack;
+            if (gameManage.hp < 0)
+            {
+                gameManage.hp = 0;
+            }
+
+            inform.text = "필라소피는(은) " + gameManage.bossAttack + "만큼 공격했다!";
+
+            if (gameManage.hp == 0)
+            {
+                Invoke("Die", 2f);
+            }
+            else
+            {
+                Invoke("Thrid", 2f);
+            }
+        }
+    }
+    void Die()
+    {
+        inform.text = naame.text + "는(은) 쓰러졌다!";
+        con = 2;
+        Invoke("Thrid", 2f);
+
+    }
+    void Thrid()
+    {
+        if (con == 0)
+        {
+            hide.SetActive(false);
+            appear.SetActive(true);
+        }
+        else if (con == 1)
+        {
+            CaveFight.SetActive(false);
+            Cave.SetActive(true);
+            con = 0;
+        }
+        else if(con == 2)
+        {
+            CaveFight.SetActive(false);
+            GameOver.SetActive(true);
+            con = 0;
+        }
+    }
+}
