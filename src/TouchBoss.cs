@@ -12,7 +12,7 @@ public class TouchBoss : MonoBehaviour
     void Update()
     {
         GameManage gameManage = GameObject.Find("GameManage").GetComponent<GameManage>();
-        if (gameManage.isTouchBoss == true && gameManage.bossMonster == 0)
+        if (gameManage.isTouchBM == true && gameManage.bossMonster == 0)
         {
             boss.SetActive(false);
             bossM.SetActive(true);
