@@ -38,6 +38,10 @@ public class Attack : MonoBehaviour
         {
             gameManage.bmHP = 0;
         }
+        if(gameManage.mp < 0)
+        {
+            gameManage.mp = 0;
+        }
         inform.text = naame.text + "는(은) " + gameManage.playerAttack + "만큼 공격했다!";
         Invoke("Secound", 2f);
     }
