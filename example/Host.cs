@@ -60,7 +60,7 @@ public class Host
         }
         else if (words[0] == "click" && words.Length == 2)
         {
-            GameObject button = Shown(words[1], null);
+            GameObject button = GameObject.Find(words[1]);
             if (button == null || !buttons.ContainsKey(button))
             {
                 return "? no button shown: " + words[1];
@@ -72,7 +72,7 @@ public class Host
         }
         else if (words[0] == "type" && words.Length >= 2)
         {
-            GameObject typed = Shown(words[1], null);
+            GameObject typed = GameObject.Find(words[1]);
             if (typed == null || typed.GetComponent<Text>() == null)
             {
                 return "? no text shown: " + words[1];
@@ -81,7 +81,7 @@ public class Host
         }
         else if ((words[0] == "touch" || words[0] == "leave") && words.Length == 2)
         {
-            GameObject trigger = Shown(null, words[1]);
+            GameObject trigger = ShownTrigger(words[1]);
             if (trigger == null)
             {
                 return "? no trigger shown: " + words[1];
@@ -96,12 +96,12 @@ public class Host
         return null;
     }
 
-    // The first object shown of that name, or the first trigger shown with that tag.
-    static GameObject Shown(string name, string tag)
+    // The first trigger shown with that tag.
+    static GameObject ShownTrigger(string tag)
     {
         foreach (GameObject found in Engine.objects)
         {
-            if (found.activeInHierarchy && (name == null ? found.tag == tag && found.GetComponent<Collider2D>() != null : found.name == name))
+            if (found.activeInHierarchy && found.tag == tag && found.GetComponent<Collider2D>() != null)
             {
                 return found;
             }
