@@ -41,12 +41,12 @@ public class Shield : MonoBehaviour
 
         if (gameManage.cave == 1)
         {
-            int dffs = Random.Range(1, 6) + gameManage.shield / 10;
-            if(dffs > gameManage.caveAttack)
+            int defense = Random.Range(1, 6) + gameManage.shield / 10;
+            if(defense > gameManage.caveAttack)
             {
-                dffs = gameManage.caveAttack;
+                defense = gameManage.caveAttack;
             }
-            gameManage.hp = gameManage.hp - gameManage.caveAttack + dffs;
+            gameManage.hp = gameManage.hp - gameManage.caveAttack + defense;
             if (gameManage.hp < 0)
             {
                 gameManage.hp = 0;
@@ -55,7 +55,7 @@ public class Shield : MonoBehaviour
             if (gameManage.cave == 1)
             {
                 inform.text = "고구마쟁이는(은) " + gameManage.caveAttack + "만큼 공격했지만"
-                    + "\n방어구 덕분에 " + dffs + "만큼 막아냈다!";
+                    + "\n방어구 덕분에 " + defense + "만큼 막아냈다!";
             }
             
 
@@ -72,12 +72,12 @@ public class Shield : MonoBehaviour
 
         if (gameManage.boss == 1)
         {
-            int dffs = Random.Range(1, 6) + gameManage.shield / 10;
-            if (dffs > gameManage.bossAttack)
+            int defense = Random.Range(1, 6) + gameManage.shield / 10;
+            if (defense > gameManage.bossAttack)
             {
-                dffs = gameManage.bossAttack;
+                defense = gameManage.bossAttack;
             }
-            gameManage.hp = gameManage.hp - gameManage.bossAttack + dffs;
+            gameManage.hp = gameManage.hp - gameManage.bossAttack + defense;
             if (gameManage.hp < 0)
             {
                 gameManage.hp = 0;
@@ -86,7 +86,7 @@ public class Shield : MonoBehaviour
             if(gameManage.boss == 1)
             {
                 inform.text = "필라소피는(은) " + gameManage.bossAttack + "만큼 공격했지만" 
-                    + "\n방어구 덕분에 " + dffs + "만큼 막아냈다!";
+                    + "\n방어구 덕분에 " + defense + "만큼 막아냈다!";
             }
             
 
