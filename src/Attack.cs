@@ -43,9 +43,9 @@ public class Attack : MonoBehaviour
             gameManage.mp = 0;
         }
         inform.text = naame.text + "는(은) " + gameManage.playerAttack + "만큼 공격했다!";
-        Invoke("Secound", 2f);
+        Invoke("Second", 2f);
     }
-    void Secound() { 
+    void Second() { 
         GameManage gameManage = GameObject.Find("GameManage").GetComponent<GameManage>();
 
         if(gameManage.cmHp == 0 && gameManage.cave == 1)
@@ -56,7 +56,7 @@ public class Attack : MonoBehaviour
 
             //확인 버튼
             con = 1;
-            Invoke("Thrid", 2f);
+            Invoke("Third", 2f);
             
         }
         else if(gameManage.cmHp != 0 && gameManage.cave == 1)
@@ -75,7 +75,7 @@ public class Attack : MonoBehaviour
             }
             else
             {
-                Invoke("Thrid", 2f);
+                Invoke("Third", 2f);
             }
         }
 
@@ -87,7 +87,7 @@ public class Attack : MonoBehaviour
             gameManage.bossComplete = 1;
             //확인 버튼
             con = 1;
-            Invoke("Thrid", 2f);
+            Invoke("Third", 2f);
             
 
         }
@@ -107,7 +107,7 @@ public class Attack : MonoBehaviour
             }
             else
             {
-                Invoke("Thrid", 2f);
+                Invoke("Third", 2f);
             }
         }
     }
@@ -115,10 +115,10 @@ public class Attack : MonoBehaviour
     {
         inform.text = naame.text + "는(은) 쓰러졌다!";
         con = 2;
-        Invoke("Thrid", 2f);
+        Invoke("Third", 2f);
 
     }
-    void Thrid()
+    void Third()
     {
         if (con == 0)
         {

@@ -33,9 +33,9 @@ public class Shield : MonoBehaviour
         
 
         inform.text = naame.text + "는(은) 방어를 했다!";
-        Invoke("Secound", 2f);
+        Invoke("Second", 2f);
     }
-    void Secound()
+    void Second()
     {
         GameManage gameManage = GameObject.Find("GameManage").GetComponent<GameManage>();
 
@@ -66,7 +66,7 @@ public class Shield : MonoBehaviour
             }
             else
             {
-                Invoke("Thrid", 2f);
+                Invoke("Third", 2f);
             }
         }
 
@@ -96,7 +96,7 @@ public class Shield : MonoBehaviour
             }
             else
             {
-                Invoke("Thrid", 2f);
+                Invoke("Third", 2f);
             }
         }
     }
@@ -104,10 +104,10 @@ public class Shield : MonoBehaviour
     {
         inform.text = naame.text + "는(은) 쓰러졌다!";
         con = 2;
-        Invoke("Thrid", 2f);
+        Invoke("Third", 2f);
 
     }
-    void Thrid()
+    void Third()
     {
         if (con == 0)
         {

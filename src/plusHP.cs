@@ -36,11 +36,11 @@ public class plusHP : MonoBehaviour
             gameManage.hp = 100;
             gameManage.hpPlus -= 1;
             inform.text = naame.text + "는(은) " + healed + "만큼 체력을 회복했다!";
-            Invoke("Secound", 2f);
+            Invoke("Second", 2f);
         }
         
     }
-    void Secound()
+    void Second()
     {
         GameManage gameManage = GameObject.Find("GameManage").GetComponent<GameManage>();
 
@@ -52,7 +52,7 @@ public class plusHP : MonoBehaviour
 
             //확인 버튼
             con = 1;
-            Invoke("Thrid", 2f);
+            Invoke("Third", 2f);
 
         }
         else if (gameManage.cmHp != 0 && gameManage.cave == 1)
@@ -71,7 +71,7 @@ public class plusHP : MonoBehaviour
             }
             else
             {
-                Invoke("Thrid", 2f);
+                Invoke("Third", 2f);
             }
         }
 
@@ -83,7 +83,7 @@ public class plusHP : MonoBehaviour
             gameManage.bossComplete = 1;
             //확인 버튼
             con = 1;
-            Invoke("Thrid", 2f);
+            Invoke("Third", 2f);
 
 
         }
@@ -103,7 +103,7 @@ public class plusHP : MonoBehaviour
             }
             else
             {
-                Invoke("Thrid", 2f);
+                Invoke("Third", 2f);
             }
         }
     }
@@ -111,10 +111,10 @@ public class plusHP : MonoBehaviour
     {
         inform.text = naame.text + "는(은) 쓰러졌다!";
         con = 2;
-        Invoke("Thrid", 2f);
+        Invoke("Third", 2f);
 
     }
-    void Thrid()
+    void Third()
     {
         if (con == 0)
         {

@@ -36,11 +36,11 @@ public class plusMp : MonoBehaviour
             gameManage.mp = 50;
             gameManage.mpPlus -= 1;
             inform.text = naame.text + "는(은) " + restored + "만큼 마력을 회복했다!";
-            Invoke("Secound", 2f);
+            Invoke("Second", 2f);
         }
 
     }
-    void Secound()
+    void Second()
     {
         GameManage gameManage = GameObject.Find("GameManage").GetComponent<GameManage>();
 
@@ -52,7 +52,7 @@ public class plusMp : MonoBehaviour
 
            
             con = 1;
-            Invoke("Thrid", 2f);
+            Invoke("Third", 2f);
 
         }
         else if (gameManage.cmHp != 0 && gameManage.cave == 1)
@@ -70,7 +70,7 @@ public class plusMp : MonoBehaviour
             }
             else
             {
-                Invoke("Thrid", 2f);
+                Invoke("Third", 2f);
             }
         }
 
@@ -82,7 +82,7 @@ public class plusMp : MonoBehaviour
             gameManage.bossComplete = 1;
             //확인 버튼
             con = 1;
-            Invoke("Thrid", 2f);
+            Invoke("Third", 2f);
 
 
         }
@@ -102,7 +102,7 @@ public class plusMp : MonoBehaviour
             }
             else
             {
-                Invoke("Thrid", 2f);
+                Invoke("Third", 2f);
             }
         }
     }
@@ -110,10 +110,10 @@ public class plusMp : MonoBehaviour
     {
         inform.text = naame.text + "는(은) 쓰러졌다!";
         con = 2;
-        Invoke("Thrid", 2f);
+        Invoke("Third", 2f);
 
     }
-    void Thrid()
+    void Third()
     {
         if (con == 0)
         {
