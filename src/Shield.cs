@@ -5,7 +5,7 @@ public class Shield : MonoBehaviour
 {
     public Text inform;
     public Text naame;
-    private int con = 0;
+    private int outcome = 0;
 
     public GameObject firstHide;
     public GameObject firstAppear;
@@ -103,28 +103,28 @@ public class Shield : MonoBehaviour
     void Die()
     {
         inform.text = naame.text + "는(은) 쓰러졌다!";
-        con = 2;
+        outcome = 2;
         Invoke("Third", 2f);
 
     }
     void Third()
     {
-        if (con == 0)
+        if (outcome == 0)
         {
             hide.SetActive(false);
             appear.SetActive(true);
         }
-        else if (con == 1)
+        else if (outcome == 1)
         {
             CaveFight.SetActive(false);
             Cave.SetActive(true);
-            con = 0;
+            outcome = 0;
         }
-        else if (con == 2)
+        else if (outcome == 2)
         {
             CaveFight.SetActive(false);
             GameOver.SetActive(true);
-            con = 0;
+            outcome = 0;
         }
     }
 }
