@@ -112,9 +112,9 @@ public class Host
     public static string Show()
     {
         StringBuilder screen = new StringBuilder("== " + Engine.scene);
-        if (UnityEngine.Screen.width > 0)
+        if (Screen.width > 0)
         {
-            screen.Append(" " + UnityEngine.Screen.width + "x" + UnityEngine.Screen.height + (UnityEngine.Screen.fullScreen ? " fullscreen" : ""));
+            screen.Append(" " + Screen.width + "x" + Screen.height + (Screen.fullScreen ? " fullscreen" : ""));
         }
         screen.Append(" ==");
         foreach (GameObject shown in Engine.objects)
